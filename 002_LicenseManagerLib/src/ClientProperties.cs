@@ -255,8 +255,8 @@ namespace LicenseManagerLib
         }
 
         /// <summary>
-        /// Reads a plain (unencrypted) license from path. The legacy fallback, however, reads the
-        /// installed encrypted license file.
+        /// Reads a plain (unencrypted) license from path. If the current format fails, the same
+        /// file is read in the legacy format.
         /// </summary>
         public static ClientProperties Load(String path)
         {
@@ -270,7 +270,7 @@ namespace LicenseManagerLib
                 log.Error("InitLicense error. Probably old or unsupported XML file.", e);
                 log.Info("Trying to load legacy license type.");
                 LegacyClientProperties legacyClientProp = new LegacyClientProperties();
-                legacyClientProp = (LegacyClientProperties)SSHUtilities.DecryptedLoad(legacyClientProp, licenseFilePath);
+                legacyClientProp = (LegacyClientProperties)SSHUtilities.Load(legacyClientProp, path);
                 if (legacyClientProp != null)
                 {
                     clientProperties = new ClientProperties(legacyClientProp);
