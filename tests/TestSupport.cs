@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,11 +9,22 @@ namespace Tests
 {
     static class TestSupport
     {
+        const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Field<T>(object target, string name) => (T)target.GetType().GetField(name, Members).GetValue(target);
+
+        public static object Call(object target, string method, params object[] args) => target.GetType().GetMethod(method, Members).Invoke(target, args);
+
         /// <summary>
-        /// Runs action while a timer closes every message box or dialog it opens; returns the
-        /// texts of the windows it closed.
+        /// Raises an event of a control as Windows Forms does, through its On* method.
         /// </summary>
-        public static string Answering(Action action, DialogResult answer = DialogResult.OK)
+        public static void Raise(Control control, string onMethod, EventArgs e) => typeof(Control).GetMethod(onMethod, Members).Invoke(control, new object[] { e });
+
+        /// <summary>
+        /// Runs action while a timer hands each modal window it opens to handle, or else closes
+        /// it; returns the texts of the windows met.
+        /// </summary>
+        public static string Answering(Action action, Action<Form> handle = null)
         {
             string seen = "";
             using (var timer = new Timer { Interval = 200 })
@@ -24,8 +36,8 @@ namespace Tests
                         {
                             seen += form.Text + "|";
                             foreach (Control c in form.Controls) seen += c.Text + "|";
-                            form.DialogResult = answer;
-                            form.Close();
+                            if (handle != null) handle(form);
+                            else form.Close();
                             return;
                         }
                 };

@@ -211,6 +211,11 @@ namespace ScreenControl
                 ScreenDisconnected();
                 return;
             }
+            // The aspect is set once per width: a parent that docks this control sets the height
+            // back, and setting it again on every such resize never ends under Mono.
+            if (this.ClientSize.Width == aspectWidth)
+                return;
+            aspectWidth = this.ClientSize.Width;
             try
             {
                 this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, (this.ClientSize.Width * Screen.AllScreens[screenIndex].Bounds.Height) / Screen.AllScreens[screenIndex].Bounds.Width);
@@ -219,6 +224,8 @@ namespace ScreenControl
             { }
 
         }
+
+        private int aspectWidth;
 
         private void ScreenControlCtrl_Paint(object sender, PaintEventArgs e)
         {
