@@ -240,7 +240,7 @@ namespace Tests
 
                 File.Delete(licensePath);
                 string shown = TestSupport.Answering(() => ClientProperties.Activate(badZip, ref licenseActivated, ref driverActivated));
-                Assert.StartsWith("License Activation Error|", shown);
+                Assert.StartsWith("License Activation Error|Archive entry '../" + outsideName + "' is outside the extraction folder.|", shown);
                 Assert.False(driverActivated);
                 Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), outsideName)));
                 Assert.False(File.Exists(licensePath));

@@ -34,7 +34,7 @@ namespace Tests
                     foreach (Form form in Application.OpenForms)
                         if (form.Modal)
                         {
-                            seen += form.Text + "|";
+                            seen += form.Text + "|" + form.GetType().GetField("msgbox_text", Members)?.GetValue(form) + "|";
                             foreach (Control c in form.Controls) seen += c.Text + "|";
                             if (handle != null) handle(form);
                             else form.Close();
