@@ -118,6 +118,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ExampleStartShowsTheLicenceMessageAndEndsWhenTheTrialIsOver()
+        {
+            File.Delete(licensePath);
+            SetTrialStart(DateTime.Now.AddDays(-40));
+            string shown = TestSupport.Answering(() => MonitorsExample.Program.Main(new string[0]));
+            Assert.StartsWith("|" + Dictionary.Instance.YourLicenseHasExpiredMsg + "|", shown);
+        }
+
+        [Fact]
         public void ForeignLicenceIsLoadedButNotValidAndAnExpiredOneSaysSo()
         {
             Assert.False(Installed(Licence(ForeignId, expiry: DateTime.Today.AddYears(1))));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -22,7 +23,7 @@ namespace Tests
 
         /// <summary>
         /// Runs action while a timer hands each modal window it opens to handle, or else closes
-        /// it; returns the texts of the windows met.
+        /// the window; returns the texts of the windows met.
         /// </summary>
         public static string Answering(Action action, Action<Form> handle = null)
         {
@@ -31,15 +32,15 @@ namespace Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form form in Application.OpenForms)
-                        if (form.Modal)
-                        {
-                            seen += form.Text + "|" + form.GetType().GetField("msgbox_text", Members)?.GetValue(form) + "|";
-                            foreach (Control c in form.Controls) seen += c.Text + "|";
-                            if (handle != null) handle(form);
-                            else form.Close();
-                            return;
-                        }
+                    // Without a handler any window is closed, so a start that wrongly opens its main
+                    // window returns too.
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal || handle == null);
+                    if (form == null)
+                        return;
+                    seen += form.Text + "|" + form.GetType().GetField("msgbox_text", Members)?.GetValue(form) + "|";
+                    foreach (Control c in form.Controls) seen += c.Text + "|";
+                    if (handle != null) handle(form);
+                    else form.Close();
                 };
                 timer.Start();
                 action();
