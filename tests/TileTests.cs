@@ -103,7 +103,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ClicksCtrlClicksSelectAllAndDoubleClickReachTheHost()
+        public void ClicksCtrlClicksSelectAllDragAndDoubleClickReachTheHost()
         {
             Click(1, MouseButtons.Left);
             Key(1, "OnKeyDown", Keys.ControlKey);
@@ -121,6 +121,10 @@ namespace Tests
             Assert.Equal(new[] { true, true, true }, MenuAfterRightClick(0).Take(4).Where((e, i) => i != 2));
 
             sink.Calls.Clear();
+            var start = tiles[1].Location;
+            Raise(tiles[1].ScreenControl, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Raise(tiles[1].ScreenControl, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 25, 15, 0));
+            Assert.Equal(new Point(start.X + 20, start.Y + 10), tiles[1].Location);
             Raise(tiles[1].ScreenControl, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Raise(tiles[1].ScreenControl, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             Assert.Equal(new[] { "SaveLayoutPos(True)", "ScreenControlCtrlMouseDoubleClick(1)" }, sink.Calls);
