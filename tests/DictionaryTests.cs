@@ -1,5 +1,6 @@
 using System;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using MAWDictionary;
 using Xunit;
@@ -50,6 +51,18 @@ namespace Tests
         {
             Assert.Equal(Dictionary.Instance.Version2Txt + " " + Dictionary.verNumber, Dictionary.Instance.VersionTxt);
             Assert.Equal("4.1.0.48", Dictionary.LicenseVerNumber);
+
+            // A version file in the company's data folder gives the number it holds.
+            string file = dbPath.Replace("BravavanLocale.db", "SoftwareProperties.xml");
+            File.WriteAllText(file, "<SoftwareProperties><Version>9.8.7.6</Version></SoftwareProperties>");
+            try
+            {
+                Assert.Equal("9.8.7.6", Dictionary.verNumber);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

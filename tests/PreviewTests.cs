@@ -45,8 +45,21 @@ namespace Tests
                 Call(preview, "controlTimer_Tick", null, EventArgs.Empty);
                 Assert.Equal(new Point(watched.Left + watched.Width * (r.Width / 2) / r.Width, watched.Top + watched.Height * (r.Height / 4) / r.Height), Cursor.Position);
 
+                // Brought back from the watched screen's edge and sent again, the cursor stays there.
+                Point sent = Cursor.Position;
+                Call(preview, "controlHandling", 0, new Point(watched.Left, sent.Y), false, false, false, false);
+                Assert.True(r.Contains(Cursor.Position));
+                Cursor.Position = inPreview;
+                Call(preview, "controlTimer_Tick", null, EventArgs.Empty);
+                Call(preview, "controlHandling", 0, sent, false, false, false, false);
+                Assert.Equal(sent, Cursor.Position);
+
                 preview.IsControlInput = false;
                 Assert.Equal(inPreview, Cursor.Position);
+
+                // A closed preview stops its timers.
+                form.Dispose();
+                Assert.False(Field<Timer>(preview, "drawTimer").Enabled || Field<Timer>(preview, "controlTimer").Enabled);
             }
         }
     }

@@ -33,9 +33,9 @@ namespace MAWDictionary
             {
                 // Only read when a file is found at this path; otherwise the empty string is
                 // returned.
-                if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Bravavan Technologies"))
+                if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Bravavan Technologies\SoftwareProperties.xml"))
                 {
-                    version = XDocument.Load(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Bravavan Technologies").Root.Element("Version").Value;
+                    version = XDocument.Load(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Bravavan Technologies\SoftwareProperties.xml").Root.Element("Version").Value;
                 }
 
 

@@ -332,6 +332,7 @@ namespace ManagerAndControl
 
         public void UnselectScreen()
         {
+            IsSelected = false;
             ScreenNameTextBox.ForeColor = Color.Black;
             mainTableLayoutPanel.BackColor = Color.Gray;
         }
@@ -753,6 +754,7 @@ namespace ManagerAndControl
                 // This blocks until the dialog closes, so the play/stop view and the check marks
                 // are refreshed with whatever was saved.
                 schedulerForm.ShowDialog();
+                schedulerForm.Dispose();
 
                 ScrnCtrlContEvents.UpdatePlayStopSelectedForm();
                 updatePlaylistAndCalendarToolStripMenu();

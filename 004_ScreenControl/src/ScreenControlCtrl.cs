@@ -58,10 +58,16 @@ namespace ScreenControl
         unsafe public static extern IntPtr GetDC(IntPtr hwnd);
 
         [DllImport("User32.dll")]
-        unsafe public static extern void ReleaseDC(IntPtr dc);
+        unsafe public static extern int ReleaseDC(IntPtr hwnd, IntPtr dc);
+
+        [DllImport("User32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         [DllImport("gdi32.dll")]
         private static extern bool DeleteDC(IntPtr hdc);
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         private enum StretchBltMode : int
         {
@@ -366,11 +372,12 @@ namespace ScreenControl
                                           && currentMousePosition.Y > Screen.AllScreens[screenIndex].Bounds.Top && currentMousePosition.Y < Screen.AllScreens[screenIndex].Bounds.Top + Screen.AllScreens[screenIndex].Bounds.Height - 1;
 
                         bool mouseOnBoundOfOtherScreen = !isMouseWithin;
-                        // Reacts only when the edge state flips, so the mouse is moved back once
-                        // per crossing rather than on every tick.
+                        // Reacts only when the edge state flips onto the edge, so the mouse is
+                        // moved back once per crossing rather than on every tick.
                         if (m_PrevValueOf_mouseOnBoundOfOtherScreen != mouseOnBoundOfOtherScreen)
                         {
-                            moveMouseBack(ref currentMousePosition);
+                            if (mouseOnBoundOfOtherScreen)
+                                moveMouseBack(ref currentMousePosition);
                             m_PrevValueOf_mouseOnBoundOfOtherScreen = mouseOnBoundOfOtherScreen;
                         }
                     }
@@ -500,16 +507,19 @@ namespace ScreenControl
                                                 System.Drawing.Point p = new Point((cursorInfo.ptScreenPos.x - Screen.AllScreens[screenIndex].Bounds.Left) * this.ClientSize.Width / Screen.AllScreens[screenIndex].Bounds.Width - piconinfo.xHotspot + horizontalBorder,
                                                                                 (cursorInfo.ptScreenPos.y - Screen.AllScreens[screenIndex].Bounds.Top) * this.ClientSize.Height / Screen.AllScreens[screenIndex].Bounds.Height - piconinfo.yHotspot + horizontalBorder + verticalBorder);
                                                 /* Draw the mouse cursor and include left and top edges change */
-                                                DrawIcon(g.GetHdc(), p.X, p.Y, cursorInfo.hCursor);
+                                                DrawIcon(g.GetHdc(), p.X, p.Y, cursorHandle);
+                                                g.ReleaseHdc();
+                                                DeleteObject(piconinfo.hbmMask);
+                                                DeleteObject(piconinfo.hbmColor);
                                             }
+                                            DestroyIcon(cursorHandle);
                                         }
                                     }
-                                    g.ReleaseHdc();
                                     g.Dispose();
                                 }
 
-                                DeleteDC(hSrce);
-                                DeleteDC(hDest);
+                                ReleaseDC(IntPtr.Zero, hSrce);
+                                ReleaseDC(this.Handle, hDest);
                             }
                             catch (Exception ex) { var v = ex.Message; }
                             // Placed after the catch so a failed draw still allows the next one.
@@ -522,6 +532,11 @@ namespace ScreenControl
         {
             // Uses the property so the mouse is returned before the control is torn down.
             this.IsControlInput = false;
+            if (disposing)
+            {
+                drawTimer?.Dispose();
+                controlTimer?.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

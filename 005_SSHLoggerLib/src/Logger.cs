@@ -48,11 +48,14 @@ namespace SSHLoggerLib
 
         private static string GetMethodName()
         {
-            // Frame 0 is this method, so frame 3 is correct only when exactly two library frames
-            // sit between here and the method to name. For example, Debug(string) calls
-            // Debug(ILog, ...), which calls here. Adding or removing a wrapper layer shifts which
-            // method is named.
-            return new StackTrace().GetFrame(3).GetMethod().Name + "()";
+            // Frame 0 is this method; the library frames above it are skipped, however many sit
+            // between here and the method to name. For example, Debug(string) calls
+            // Debug(ILog, ...), which calls here, while a caller of Debug(ILog, ...) adds only one.
+            StackTrace trace = new StackTrace();
+            int frame = 1;
+            while (trace.GetFrame(frame).GetMethod().DeclaringType == typeof(Logger))
+                frame++;
+            return trace.GetFrame(frame).GetMethod().Name + "()";
         }
 
         /// <summary>
@@ -350,8 +353,8 @@ namespace SSHLoggerLib
         }
 
         /// <summary>
-        /// Static overloads work on any ILog. The frame depth still lands on the caller, because
-        /// DebugMethodStart and debugFormatMethod are the two library frames.
+        /// Static overloads work on any ILog. GetMethodName skips DebugMethodStart and
+        /// debugFormatMethod, so the caller is named.
         /// </summary>
         public static void DebugMethodStart(ILog log)
         {
@@ -371,8 +374,7 @@ namespace SSHLoggerLib
 #region Overloaded methods
 
         /// <summary>
-        /// Instance overloads use the logger from the constructor. They also supply the extra call
-        /// layer that GetMethodName's frame depth relies on.
+        /// Instance overloads use the logger from the constructor.
         /// </summary>
         public void Debug(string strMessage)
         {
