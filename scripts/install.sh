@@ -11,7 +11,7 @@ fi
 DATA=/usr/share
 mkdir -p "$DATA/Bravavan Technologies" "$DATA/Brightfield Software" "$DATA/Brightfield Systems"
 rm -f "$DATA/Bravavan Technologies/BravavanLocale.db"
-sqlite3 "$DATA/Bravavan Technologies/BravavanLocale.db" < 001_MAWDictionary/BravavanLocale.sql
-cp 005_SSHLoggerLib/LoggerProperties.xml "$DATA/Brightfield Software/"
-[ -f "$DATA/Brightfield Systems/License.db" ] || sqlite3 "$DATA/Brightfield Systems/License.db" < 002_LicenseManagerLib/License.sql
-[ -f "$DATA/Brightfield Systems/SoftwareProperties.xml" ] || cp 002_LicenseManagerLib/SoftwareProperties.xml "$DATA/Brightfield Systems/"
+sqlite3 "$DATA/Bravavan Technologies/BravavanLocale.db" < MAWDictionary/BravavanLocale.sql
+cp SSHLoggerLib/LoggerProperties.xml "$DATA/Brightfield Software/"
+[ -f "$DATA/Brightfield Systems/License.db" ] || sqlite3 "$DATA/Brightfield Systems/License.db" < LicenseManagerLib/License.sql
+[ -f "$DATA/Brightfield Systems/SoftwareProperties.xml" ] || cp LicenseManagerLib/SoftwareProperties.xml "$DATA/Brightfield Systems/"
