@@ -26,7 +26,7 @@ namespace ManagerAndControl
             this.my2ScreenControlCtrl = new ScreenControl.ScreenControlCtrl();
             this.labl2ScreenName = new System.Windows.Forms.Label();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.testToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.renameDisplayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setBackgroundImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setBackgroundImageToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -180,7 +180,7 @@ namespace ManagerAndControl
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.testToolStripMenuItem,
+            this.connectToolStripMenuItem,
             this.renameDisplayToolStripMenuItem,
             this.setBackgroundImageToolStripMenuItem,
             this.menuScheduler,
@@ -191,14 +191,14 @@ namespace ManagerAndControl
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(228, 224);
             // 
-            // testToolStripMenuItem
+            // connectToolStripMenuItem
             // 
-            this.testToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("testToolStripMenuItem.Image")));
-            this.testToolStripMenuItem.Name = "testToolStripMenuItem";
-            this.testToolStripMenuItem.ShortcutKeyDisplayString = "F4";
-            this.testToolStripMenuItem.Size = new System.Drawing.Size(227, 22);
-            this.testToolStripMenuItem.Text = "Connect";
-            this.testToolStripMenuItem.Click += new System.EventHandler(this.testToolStripMenuItem_Click);
+            this.connectToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("connectToolStripMenuItem.Image")));
+            this.connectToolStripMenuItem.Name = "connectToolStripMenuItem";
+            this.connectToolStripMenuItem.ShortcutKeyDisplayString = "F4";
+            this.connectToolStripMenuItem.Size = new System.Drawing.Size(227, 22);
+            this.connectToolStripMenuItem.Text = "Connect";
+            this.connectToolStripMenuItem.Click += new System.EventHandler(this.connectToolStripMenuItem_Click);
             // 
             // renameDisplayToolStripMenuItem
             // 
@@ -375,7 +375,7 @@ namespace ManagerAndControl
         private System.Windows.Forms.Label lblScreenName;
         private System.Windows.Forms.Label labl2ScreenName;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem testToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem connectToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem renameDisplayToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem propertiesToolStripMenuItem;
         private System.Windows.Forms.TableLayoutPanel mainTableLayoutPanel;

@@ -346,7 +346,7 @@ namespace ManagerAndControl
         {
         }
 
-        private void testToolStripMenuItem_Click(object sender, EventArgs e)
+        private void connectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Connect();
         }
@@ -565,13 +565,13 @@ namespace ManagerAndControl
                 // they are disabled while several tiles are selected.
                 if (isMultiSelect)
                 {
-                    this.testToolStripMenuItem.Enabled = false;
+                    this.connectToolStripMenuItem.Enabled = false;
                     this.renameDisplayToolStripMenuItem.Enabled = false;
                     this.propertiesToolStripMenuItem.Enabled = false;
                     this.setBackgroundImageToolStripMenuItem.Enabled = false;
                 }
                 else {
-                    this.testToolStripMenuItem.Enabled = true;
+                    this.connectToolStripMenuItem.Enabled = true;
                     this.renameDisplayToolStripMenuItem.Enabled = true;
                     this.propertiesToolStripMenuItem.Enabled = true;
                     // The background item follows its own rule rather than being forced on, so it
@@ -608,7 +608,7 @@ namespace ManagerAndControl
         }
 
         public void SetLocale() {
-            this.testToolStripMenuItem.Text = Dictionary.Instance.ConnectTxt;
+            this.connectToolStripMenuItem.Text = Dictionary.Instance.ConnectTxt;
             this.renameDisplayToolStripMenuItem.Text = Dictionary.Instance.RenameDisplayTxt;
             this.setBackgroundImageToolStripMenuItem.Text = Dictionary.Instance.BackgroundImageTxt;
             this.setBackgroundImageToolStripMenuItem1.Text = Dictionary.Instance.SetBackgroundImageTxt;
@@ -1075,8 +1075,7 @@ namespace ManagerAndControl
 
         private void startStopIdentifyScreensToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool multySelected = isMultiSelect;
-            this.ScrnCtrlContEvents.StartStopIndetifySelectedScreens(multySelected);
+            this.ScrnCtrlContEvents.StartStopIndetifySelectedScreens(isMultiSelect);
         }
     }
 }

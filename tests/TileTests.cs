@@ -80,7 +80,7 @@ namespace Tests
         void Key(int tile, string on, Keys key) => Raise(tiles[tile].ScreenControl, on, new KeyEventArgs(key));
         ToolStripMenuItem Item(int tile, string name) => Field<ToolStripMenuItem>(tiles[tile], name);
 
-        static readonly string[] MenuItems = { "testToolStripMenuItem", "renameDisplayToolStripMenuItem", "setBackgroundImageToolStripMenuItem", "propertiesToolStripMenuItem" };
+        static readonly string[] MenuItems = { "connectToolStripMenuItem", "renameDisplayToolStripMenuItem", "setBackgroundImageToolStripMenuItem", "propertiesToolStripMenuItem" };
 
         bool[] MenuAfterRightClick(int tile)
         {
