@@ -116,7 +116,7 @@ namespace ScreenControl
         /// Client rectangle in screen coordinates, refreshed on every control tick and used by both
         /// coordinate mappings.
         /// </summary>
-        private Rectangle r;
+        private Rectangle controlBounds;
 
         private int screenIndex;
 
@@ -300,17 +300,17 @@ namespace ScreenControl
                 // A minimized parent blocks sending the mouse into the watched screen.
                 bool isNotVisible = this.MyParentForm.WindowState == FormWindowState.Minimized;
 
-                r = this.RectangleToScreen(this.ClientRectangle);
-                Rectangle rr = this.RectangleToScreen(this.Parent.ClientRectangle);
+                controlBounds = this.RectangleToScreen(this.ClientRectangle);
+                Rectangle parentBounds = this.RectangleToScreen(this.Parent.ClientRectangle);
 
 
-                bool mouseWithinControlBounds = currentMousePositionTmp.Y > r.Top
-                    && currentMousePositionTmp.Y < r.Bottom
-                    && currentMousePositionTmp.X > r.Left && currentMousePositionTmp.X < r.Right;
+                bool mouseWithinControlBounds = currentMousePositionTmp.Y > controlBounds.Top
+                    && currentMousePositionTmp.Y < controlBounds.Bottom
+                    && currentMousePositionTmp.X > controlBounds.Left && currentMousePositionTmp.X < controlBounds.Right;
 
-                bool mouseWithinParentBounds = currentMousePositionTmp.Y > rr.Top
-                    && currentMousePositionTmp.Y < rr.Bottom
-                    && currentMousePositionTmp.X > rr.Left && currentMousePositionTmp.X < rr.Right;
+                bool mouseWithinParentBounds = currentMousePositionTmp.Y > parentBounds.Top
+                    && currentMousePositionTmp.Y < parentBounds.Bottom
+                    && currentMousePositionTmp.X > parentBounds.Left && currentMousePositionTmp.X < parentBounds.Right;
 
                 controlHandling(myScreenIndex, ref currentMousePositionTmp, mouseWithinApplicationScreen, isNotVisible, mouseWithinControlBounds, mouseWithinParentBounds);
             }
@@ -339,8 +339,8 @@ namespace ScreenControl
                                 // screen. With a 320-pixel-wide client and a 1920-wide screen
                                 // whose Left is 1920, a cursor 160 pixels into the preview lands
                                 // at 1920 + 1920*160/320 = 2880.
-                                System.Drawing.Point p = new Point(Screen.AllScreens[screenIndex].Bounds.Left + (Screen.AllScreens[screenIndex].Bounds.Width * (currentMousePosition.X - r.Left) / this.ClientSize.Width),
-                                                         Screen.AllScreens[screenIndex].Bounds.Top + (Screen.AllScreens[screenIndex].Bounds.Height * (currentMousePosition.Y - r.Top) / this.ClientSize.Height));
+                                System.Drawing.Point p = new Point(Screen.AllScreens[screenIndex].Bounds.Left + (Screen.AllScreens[screenIndex].Bounds.Width * (currentMousePosition.X - controlBounds.Left) / this.ClientSize.Width),
+                                                         Screen.AllScreens[screenIndex].Bounds.Top + (Screen.AllScreens[screenIndex].Bounds.Height * (currentMousePosition.Y - controlBounds.Top) / this.ClientSize.Height));
 
                                 // The field is written rather than the property, so the setter's
                                 // ReturnMouseToScreen does not run while the cursor is moved.
@@ -425,16 +425,16 @@ namespace ScreenControl
                 // height 180 and a border of 2, this gives 200 - 180 - 4 = 16.
                 int verticalBorder = (this.Height - this.ClientSize.Height - 2 * horizontalBorder);
                 // Inverse of the preview-to-screen mapping, shifted by the borders above.
-                Point p = new Point(r.Left + (this.ClientSize.Width * (currentMousePosition.X - Screen.AllScreens[screenIndex].Bounds.Left) / Screen.AllScreens[screenIndex].Bounds.Width) + horizontalBorder,
-                                    r.Top + (this.ClientSize.Height * (currentMousePosition.Y - Screen.AllScreens[screenIndex].Bounds.Top) / Screen.AllScreens[screenIndex].Bounds.Height) + horizontalBorder
+                Point p = new Point(controlBounds.Left + (this.ClientSize.Width * (currentMousePosition.X - Screen.AllScreens[screenIndex].Bounds.Left) / Screen.AllScreens[screenIndex].Bounds.Width) + horizontalBorder,
+                                    controlBounds.Top + (this.ClientSize.Height * (currentMousePosition.Y - Screen.AllScreens[screenIndex].Bounds.Top) / Screen.AllScreens[screenIndex].Bounds.Height) + horizontalBorder
                                     + verticalBorder);
                 // Saves the flag and restores it after the move. The property is not used, so
                 // ReturnMouseToScreen is not re-entered.
-                var isControlInput2 = isControlInput;
+                var savedIsControlInput = isControlInput;
 
                 isControlInput = false;
                 Cursor.Position = p;
-                isControlInput = isControlInput2;
+                isControlInput = savedIsControlInput;
                 // Cleared so that the next tick does not send the mouse back a second time.
                 isInitiatedWithinScreen = false;
             }
@@ -521,7 +521,7 @@ namespace ScreenControl
                                 ReleaseDC(IntPtr.Zero, hSrce);
                                 ReleaseDC(this.Handle, hDest);
                             }
-                            catch (Exception ex) { var v = ex.Message; }
+                            catch (Exception) { }
                             // Placed after the catch so a failed draw still allows the next one.
                             drawingScreen = false;
                         }
