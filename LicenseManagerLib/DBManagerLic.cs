@@ -40,7 +40,6 @@ namespace LicenseManagerLib
         public static void InsertNewLicenseToDb(ClientProperties client )
         {
             StringBuilder sqlStatement = new StringBuilder();
-            String description = client.Description;
             // All addresses are stored comma-joined in the single ComputerID column. A null
             // MacAddresses list makes String.Join throw before the try block is entered.
             String macAddresses = String.Join(",", client.MacAddresses);
@@ -65,7 +64,7 @@ namespace LicenseManagerLib
                     // in the current culture's format.
                     mCommand.Parameters.AddWithValue("@ExpirationData", String.Format("{0}", client.ExpirationData));
                     mCommand.Parameters.AddWithValue("@IssuedDate", DateTime.Now.ToString());
-                    mCommand.Parameters.AddWithValue("@Description", description ?? String.Empty);
+                    mCommand.Parameters.AddWithValue("@Description", client.Description ?? String.Empty);
                     mCommand.ExecuteNonQuery();
                 }
             }

@@ -194,13 +194,10 @@ namespace SSHLoggerLib
 
         public void Info(ILog log, string strMessage, bool includeMethodName)
         {
-            string methodName;
-
             if (log.IsInfoEnabled)
             {
                 if (includeMethodName)
                 {
-                    methodName = GetMethodName();
                     log.InfoFormat("{0}: {1}", GetMethodName(), strMessage);
                 }
                 else
